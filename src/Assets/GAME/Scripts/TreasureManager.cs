@@ -160,7 +160,7 @@ public class TreasureManager : MonoBehaviour {
     {
 
         hpTotal = hpIncrease * hpLv * hpLv;
-        if (hpLv < 201)
+        if (hpLv > 0 && hpLv < 201)
         {
 
             hpTotalGold = System.Convert.ToInt64(Mathf.Ceil(hpIncreaseGold * hpLv * hpLv));

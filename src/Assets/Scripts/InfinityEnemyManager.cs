@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class InfinityEnemyManager : MonoBehaviour
+{
+    public static float enemyAD = 0;
+
+    public static bool isDead;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class InfinityRespawn : MonoBehaviour
+{
+    public static bool infinityOn;
+}
