@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public static class Program
+{
+    public static void Main(string[] args)
+    {
+        Engine.Reset();
+        Engine.Step();
+    }
+}
