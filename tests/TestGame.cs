@@ -26,6 +26,28 @@ static class TestGame
         simple.IORoot.folder = Path.Combine(Path.GetTempPath(), "idle-battle-tests", Guid.NewGuid().ToString());
     }
 
+    // The scene as the start builds it, after its first frame.
+    public static void Start(Action scene)
+    {
+        Reset();
+        scene();
+        Engine.Step();
+    }
+
+    // Commands as a player types them; what they print.
+    public static string Play(params string[] commands)
+    {
+        StringWriter output = new StringWriter();
+        foreach (string command in string.Join("\n", commands).Split('\n'))
+            Commands.Run(command, output);
+        return output.ToString();
+    }
+
+    public static string[] Repeat(string command, int times)
+    {
+        return Enumerable.Repeat(command, times).ToArray();
+    }
+
     public static T Add<T>() where T : Component, new()
     {
         return new GameObject(typeof(T).Name).AddComponent<T>();

@@ -1,0 +1,174 @@
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+
+// What a Unity scene and its prefabs would hold, built in code: every object where the scripts
+// expect it, at positions where the fight can happen.
+public static class Scenes
+{
+    static GameObject Obj(string name, GameObject parent = null, float x = 0f, float y = 0f, string tag = "Untagged")
+    {
+        GameObject o = new GameObject(name);
+        o.tag = tag;
+        if (parent != null)
+            o.transform.SetParent(parent.transform);
+        o.transform.position = new Vector3(x, y);
+        return o;
+    }
+
+    static GameObject Prefab(string name, string tag = "Untagged")
+    {
+        GameObject o = Engine.Prefab(name);
+        o.tag = tag;
+        return o;
+    }
+
+    static GameObject Box(this GameObject o, float width = 1f)
+    {
+        o.AddComponent<Collider2D>().size = new Vector2(width, 1f);
+        return o;
+    }
+
+    static void Texts<T>(GameObject parent, params string[] names) where T : Component, new()
+    {
+        foreach (string name in names)
+        {
+            GameObject o = Obj(name, parent);
+            o.AddComponent<Text>();
+            o.AddComponent<T>();
+        }
+    }
+
+    static string[] Numbered(string format, int from, int to)
+    {
+        return Enumerable.Range(from, to - from + 1).Select(i => string.Format(format, i)).ToArray();
+    }
+
+    public static void Game()
+    {
+        new GameObject("GameManager").AddComponent<GameManager>();
+        new GameObject("TreasureManager").AddComponent<TreasureManager>();
+        new GameObject("AttackTypeManager").AddComponent<AttackTypeManager>();
+        new GameObject("WeaponManager").AddComponent<WeaponManager>();
+        new GameObject("InfinityStageManager").AddComponent<InfinityStageManager>();
+        new GameObject("ScreenManager").AddComponent<ScreenManager>();
+        GameObject pets = new GameObject("PetManager");
+        PetManager petManager = pets.AddComponent<PetManager>();
+        petManager.pet1 = Obj("Pig", pets);
+        petManager.pet2 = Obj("Orc", pets);
+        petManager.pet1.SetActive(false);
+        petManager.pet2.SetActive(false);
+        GameObject sound = new GameObject("SoundManager");
+        Obj("CoinSound", sound).AddComponent<AudioSource>();
+
+        GameObject popUp = Prefab("PopUpText");
+        popUp.AddComponent<TextMesh>();
+        popUp.AddComponent<PopUpTextMove>();
+
+        GameObject player = Obj("Player", null, -3f, 0f, "Player").Box();
+        player.AddComponent<Animator>();
+        player.AddComponent<AudioSource>();
+        PlayerManager playerManager = player.AddComponent<PlayerManager>();
+        playerManager.attackPoint = Obj("AttackPoint", player, -2.5f);
+        playerManager.attackSoundObj = player;
+        playerManager.attackSoundClip = new AudioClip();
+        playerManager.tx = popUp;
+        playerManager.attackType = Numbered("AttackType{0}", 0, 4).Select(name =>
+        {
+            GameObject shot = Prefab(name, "PlayerAttack").Box();
+            shot.AddComponent<PlayerAttack>();
+            return shot;
+        }).ToArray();
+        player.AddComponent<PlayerHealth>().healthBar = Obj("PlayerHealthBar", player, -3f, 1f);
+        Obj("PlayerRange", player, -1.5f, 0f, "PlayerRange").Box(3f).AddComponent<PlayerRange>();
+
+        GameObject enemyPosition = Obj("EnemyPosition", null, -0.5f);
+        GameObject coinMagnet = Obj("CoinMagnet", null, -3f, 4f, "CoinMagnet").Box();
+        GameObject coin = Prefab("Coin").Box();
+        coin.AddComponent<CoinMagnet>().newPosition = coinMagnet;
+        GameObject enemyAttack = Prefab("EnemyAttack", "EnemyAttack").Box();
+        enemyAttack.AddComponent<EnemyAttack>();
+        GameObject effect = Prefab("Effect");
+
+        GameObject respawn = new GameObject("EnemyRespawn");
+        EnemyRespawn enemyRespawn = respawn.AddComponent<EnemyRespawn>();
+        enemyRespawn.enemyRespawn = Obj("RespawnPoint", respawn, 3f);
+        enemyRespawn.enemy = Enumerable.Range(0, 37).Select(id =>
+        {
+            GameObject monster = Prefab("Monster" + id);
+            GameObject enemy = Obj("Enemy", monster, 0f, 0f, "Enemy").Box();
+            enemy.AddComponent<Animator>();
+            EnemyManager manager = enemy.AddComponent<EnemyManager>();
+            manager.enemyID = id;
+            manager.attackType = enemyAttack;
+            manager.attackPoint = Obj("AttackPoint", enemy, -0.5f);
+            manager.effect = effect;
+            manager.effectPoint = Obj("EffectPoint", enemy);
+            manager.Coin = coin;
+            manager.tx = popUp;
+            manager.txCrit = popUp;
+            EnemyHealth health = enemy.AddComponent<EnemyHealth>();
+            health.enemyID = id;
+            health.healthBar = Obj("HealthBar", monster, 0f, 1f);
+            enemy.AddComponent<EnemyMovement>().enemyPosition = enemyPosition;
+            return monster;
+        }).ToArray();
+
+        GameObject background = new GameObject("Background");
+        background.AddComponent<BackgroundSelect>();
+        foreach (string name in Numbered("Background{0}", 0, 5))
+            Obj(name, background);
+
+        new GameObject("TreasureButton").AddComponent<TreasureButton>();
+        new GameObject("WeaponButton").AddComponent<WeaponButton>();
+        new GameObject("AttackTypeButton").AddComponent<AttackTypeButton>();
+        new GameObject("AttackTypeSelect").AddComponent<AttackTypeSelect>();
+        GameObject rubyAds = new GameObject("RubyAds");
+        rubyAds.AddComponent<UnityAdsManager_1>()._BtnUnityAds = rubyAds.AddComponent<Button>();
+        GameObject goldAds = new GameObject("GoldAds");
+        goldAds.AddComponent<UnityAdsManager_2>()._BtnUnityAds = goldAds.AddComponent<Button>();
+        GameObject featherAds = new GameObject("FeatherAds");
+        featherAds.AddComponent<UnityAdsManager_3>()._BtnUnityAds = featherAds.AddComponent<Button>();
+
+        GameObject locks = new GameObject("WeaponLocks");
+        WeaponButtonLock weaponLock = locks.AddComponent<WeaponButtonLock>();
+        foreach (string name in Numbered("Weapon{0}Lock", 1, 22))
+            typeof(WeaponButtonLock).GetField(name).SetValue(weaponLock, Obj(name, locks));
+
+        GameObject timers = new GameObject("Timer");
+        Timer timer = timers.AddComponent<Timer>();
+        timer.rubyTimer = Obj("RubyTimer", timers);
+        timer.goldTimer = Obj("GoldTimer", timers);
+        timer.featherTimer = Obj("FeatherTimer", timers);
+        Texts<ShopText>(timer.rubyTimer, "RubyAdsTimer");
+        Texts<ShopText>(timer.goldTimer, "GoldAdsTimer");
+        Texts<ShopText>(timer.featherTimer, "FeatherAdsTimer");
+
+        GameObject canvas = new GameObject("Canvas");
+        Texts<CanvasText>(canvas, "GoldBar", "HPText", "FeatherBar", "RubyBar");
+        Texts<TreasureText>(canvas, "HPText", "HPButtonText", "HPUpText", "HPUpButtonText", "ADUpText", "ADUpButtonText",
+            "CriticalChanceText", "CriticalChanceButtonText", "CriticalDamageText", "CriticalDamageButtonText",
+            "AttackSpeedText", "AttackSpeedButtonText", "GoldUpText", "GoldUpButtonText");
+        Texts<WeaponText>(canvas, "WeaponButtonText", "AttackTypeButtonText");
+        Texts<WeaponText>(canvas, Numbered("Weapon{0}Text", 0, 22));
+        Texts<WeaponText>(canvas, Numbered("Weapon{0}ButtonText", 0, 22));
+        Texts<AttackTypeText>(canvas, Numbered("AttackType{0}Text", 0, 4));
+        Texts<AttackTypeText>(canvas, Numbered("AttackType{0}ButtonText", 0, 4));
+        Texts<CharacterInformationText>(canvas, "Title", "ADText", "AD", "HPUpText", "HPUp", "ADUpText", "ADUp",
+            "CritDamageText", "CritDamage", "CritChanceText", "CritChance", "AttackSpeedText", "AttackSpeed",
+            "GoldUpText", "GoldUp", "FeatherDropText", "FeatherDrop", "FeatherChanceText", "FeatherChance",
+            "RubyChanceText", "RubyChance", "BestStageText", "BestStage");
+        Texts<EnemyText>(canvas, "SummonText");
+        Texts<EnemyText>(canvas, Numbered("Monster{0}Text", 0, 36));
+        Texts<PetText>(canvas, "PigText", "PigButtonText", "OrcText", "OrcButtonText");
+        Texts<ShopText>(canvas, "RubyAdsText", "RubyAdsButtonText", "GoldAdsText", "GoldAdsButtonText",
+            "FeatherAdsText", "FeatherAdsButtonText");
+    }
+
+    public static void IO()
+    {
+        new GameObject("IOSample").AddComponent<IOSample>();
+        new GameObject("GameData").AddComponent<GameData>();
+        new GameObject("UserInfo").AddComponent<UserInfo>();
+    }
+}
