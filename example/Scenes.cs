@@ -114,6 +114,19 @@ public static class Scenes
             return monster;
         }).ToArray();
 
+        GameObject infinity = new GameObject("InfinityRespawn");
+        InfinityRespawn infinityRespawn = infinity.AddComponent<InfinityRespawn>();
+        infinityRespawn.infinityRespawn = Obj("InfinityRespawnPoint", infinity, 3f);
+        infinityRespawn.infinityEnemy = Prefab("InfinityMonster");
+        GameObject infinityEnemy = Obj("Enemy", infinityRespawn.infinityEnemy, 0f, 0f, "Enemy").Box();
+        InfinityEnemyManager infinityManager = infinityEnemy.AddComponent<InfinityEnemyManager>();
+        infinityManager.attackType = Prefab("InfinityEnemyAttack", "InfinityEnemyAttack").Box();
+        infinityManager.attackType.AddComponent<EnemyAttack>();
+        infinityManager.attackPoint = Obj("AttackPoint", infinityEnemy, -0.5f);
+        infinityManager.healthBar = Obj("HealthBar", infinityRespawn.infinityEnemy, 0f, 1f);
+        infinityManager.tx = popUp;
+        infinityEnemy.AddComponent<EnemyMovement>().enemyPosition = enemyPosition;
+
         GameObject background = new GameObject("Background");
         background.AddComponent<BackgroundSelect>();
         foreach (string name in Numbered("Background{0}", 0, 5))
@@ -123,6 +136,7 @@ public static class Scenes
         new GameObject("WeaponButton").AddComponent<WeaponButton>();
         new GameObject("AttackTypeButton").AddComponent<AttackTypeButton>();
         new GameObject("AttackTypeSelect").AddComponent<AttackTypeSelect>();
+        new GameObject("PetButton").AddComponent<PetButton>();
         GameObject rubyAds = new GameObject("RubyAds");
         rubyAds.AddComponent<UnityAdsManager_1>()._BtnUnityAds = rubyAds.AddComponent<Button>();
         GameObject goldAds = new GameObject("GoldAds");

@@ -15,8 +15,8 @@ public class GameManager : MonoBehaviour {
     void Update () {
 
         enemyGetGoldFormula = (1 + TreasureManager.guTotal / 100) * (1 + AttackTypeManager.attackType3Option / 100);
-        rubyChance = 5;
-        featherChance = 30;
+        rubyChance = 5 + PetManager.pet1Total;
+        featherChance = 30 + PetManager.pet2Total;
 
     }
 
