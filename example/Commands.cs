@@ -41,13 +41,12 @@ public static class Commands
     {
         foreach (GameObject o in Engine.SceneObjects().Where(o => name == null || o.name == name))
         {
-            string text = o.GetComponent<UnityEngine.UI.Text>()?.text ?? o.GetComponent<TextMesh>()?.text;
-            if (!o.activeInHierarchy && name != null)
-                output.WriteLine(name + ": inactive");
-            else if (o.activeInHierarchy && (text != null || o.GetComponent<UnityEngine.UI.Text>() != null))
-                output.WriteLine(o.name + ": " + (text ?? "").Replace("\n", " | "));
+            bool hasText = o.GetComponent<UnityEngine.UI.Text>() != null || o.GetComponent<TextMesh>() != null;
+            string text = o.GetComponent<UnityEngine.UI.Text>()?.text ?? o.GetComponent<TextMesh>()?.text ?? "";
+            if (o.activeInHierarchy && hasText)
+                output.WriteLine(o.name + ": " + text.Replace("\n", " | "));
             else if (name != null)
-                output.WriteLine(name + ": active");
+                output.WriteLine(name + (o.activeInHierarchy ? ": active" : ": inactive"));
         }
     }
 }

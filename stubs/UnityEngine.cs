@@ -26,8 +26,6 @@ namespace UnityEngine
         {
             Engine.Destroy(obj as GameObject ?? ((Component)obj).gameObject, t);
         }
-
-        public override string ToString() { return name; }
     }
 
     public class GameObject : Object
@@ -93,7 +91,7 @@ namespace UnityEngine
 
         public GameObject gameObject { get { return owner; } }
         public Transform transform { get { return owner.transform; } }
-        public string tag { get { return owner.tag; } set { owner.tag = value; } }
+        public string tag { get { return owner.tag; } }
         public override string name { get { return owner.name; } set { owner.name = value; } }
 
         public T GetComponent<T>() { return owner.GetComponent<T>(); }
@@ -107,7 +105,7 @@ namespace UnityEngine
         }
     }
 
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         internal readonly List<Transform> children = new List<Transform>();
         internal Vector3 localPositionValue;
@@ -139,8 +137,6 @@ namespace UnityEngine
         public Transform GetChild(int index) { return children[index]; }
 
         public Transform FindChild(string name) { return children.FirstOrDefault(c => c.name == name); }
-
-        public IEnumerator GetEnumerator() { return children.GetEnumerator(); }
     }
 
     public class Behaviour : Component { }
@@ -177,7 +173,7 @@ namespace UnityEngine
     public class TextMesh : Component
     {
         public string text;
-        public Color color = Color.white;
+        public Color color;
     }
 
     public struct Color
@@ -185,7 +181,6 @@ namespace UnityEngine
         public float r, g, b, a;
         public Color(float r, float g, float b, float a = 1f) { this.r = r; this.g = g; this.b = b; this.a = a; }
         public static Color red { get { return new Color(1f, 0f, 0f); } }
-        public static Color white { get { return new Color(1f, 1f, 1f); } }
     }
 
     public struct Vector2
@@ -223,7 +218,7 @@ namespace UnityEngine
     public static class Time
     {
         public static float time { get; internal set; }
-        public static float deltaTime { get; internal set; } = Engine.step;
+        public static float deltaTime { get { return Engine.step; } }
     }
 
     public static class Mathf
@@ -250,13 +245,8 @@ namespace UnityEngine
     public static class Screen
     {
         public static int width { get; private set; } = 1080;
-        public static int height { get; private set; } = 1920;
 
-        public static void SetResolution(int width, int height, bool fullscreen)
-        {
-            Screen.width = width;
-            Screen.height = height;
-        }
+        public static void SetResolution(int width, int height, bool fullscreen) { Screen.width = width; }
     }
 
     public static class PlayerPrefs
