@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 using static TestGame;
@@ -9,11 +8,6 @@ public class InfinityAndPetTests
     public InfinityAndPetTests()
     {
         Start(Scenes.Game);
-    }
-
-    static bool InScene(string name)
-    {
-        return Engine.SceneObjects().Any(o => o.name == name);
     }
 
     [Fact]

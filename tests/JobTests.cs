@@ -11,11 +11,6 @@ public class JobTests
         Start(Scenes.Game);
     }
 
-    static bool InScene(string name)
-    {
-        return Engine.SceneObjects().Any(o => o.name == name);
-    }
-
     [Fact]
     public void SummonedMonsterIsFoughtKilledAndPays()
     {
@@ -51,7 +46,7 @@ public class JobTests
     {
         GameManager.cur_Gold = 1000;
         Assert.Equal("Weapon1Lock: active\n", Play("show Weapon1Lock"));
-        Play(Repeat("click WeaponButton.Weapon0LvUp\nwait 0.02", 9));
+        Play(Enumerable.Repeat("click WeaponButton.Weapon0LvUp\nwait 0.02", 9).ToArray());
         Assert.Equal(1000 - Enumerable.Range(2, 9).Sum(n => n * n), GameManager.cur_Gold);
         Assert.Equal("Weapon1Lock: inactive\n", Play("show Weapon1Lock"));
         Assert.Equal("Weapon0Text: Wooden Bow | Lv 10 / Lv 100 | Damage : 100\n", Play("show Weapon0Text"));

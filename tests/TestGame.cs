@@ -43,9 +43,9 @@ static class TestGame
         return output.ToString();
     }
 
-    public static string[] Repeat(string command, int times)
+    public static bool InScene(string name)
     {
-        return Enumerable.Repeat(command, times).ToArray();
+        return Engine.SceneObjects().Any(o => o.name == name);
     }
 
     public static T Add<T>() where T : Component, new()
