@@ -33,6 +33,8 @@ public static class Commands
         MethodInfo method = component?.GetType().GetMethod(parts.Last(), BindingFlags.Instance | BindingFlags.Public, Type.EmptyTypes);
         if (parts.Length != 2 || method == null)
             output.WriteLine("no button " + target + " in the scene");
+        else if (Scenes.covers.TryGetValue(target, out GameObject cover) && cover.activeInHierarchy)
+            output.WriteLine(target + " can't be pressed: " + cover.name + " lies over it");
         else
             method.Invoke(component, null);
     }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -6,6 +7,9 @@ using UnityEngine.UI;
 // expect it, at positions where the fight can happen.
 public static class Scenes
 {
+    // Which object lies over which button ("Type.Method"): while it is active, the button can't be pressed.
+    public static readonly Dictionary<string, GameObject> covers = new Dictionary<string, GameObject>();
+
     static GameObject Obj(string name, GameObject parent = null, float x = 0f, float y = 0f, string tag = "Untagged")
     {
         GameObject o = new GameObject(name);
@@ -46,6 +50,7 @@ public static class Scenes
 
     public static void Game()
     {
+        covers.Clear();
         new GameObject("GameManager").AddComponent<GameManager>();
         new GameObject("TreasureManager").AddComponent<TreasureManager>();
         new GameObject("AttackTypeManager").AddComponent<AttackTypeManager>();
@@ -146,14 +151,17 @@ public static class Scenes
 
         GameObject locks = new GameObject("WeaponLocks");
         WeaponButtonLock weaponLock = locks.AddComponent<WeaponButtonLock>();
-        foreach (string name in Numbered("Weapon{0}Lock", 1, 22))
-            typeof(WeaponButtonLock).GetField(name).SetValue(weaponLock, Obj(name, locks));
+        foreach (string name in Numbered("Weapon{0}", 1, 22))
+            typeof(WeaponButtonLock).GetField(name + "Lock").SetValue(weaponLock, covers["WeaponButton." + name + "LvUp"] = Obj(name + "Lock", locks));
 
         GameObject timers = new GameObject("Timer");
         Timer timer = timers.AddComponent<Timer>();
         timer.rubyTimer = Obj("RubyTimer", timers);
         timer.goldTimer = Obj("GoldTimer", timers);
         timer.featherTimer = Obj("FeatherTimer", timers);
+        covers["UnityAdsManager_1.OnBtnUnityAds"] = timer.rubyTimer;
+        covers["UnityAdsManager_2.OnBtnUnityAds"] = timer.goldTimer;
+        covers["UnityAdsManager_3.OnBtnUnityAds"] = timer.featherTimer;
         Texts<ShopText>(timer.rubyTimer, "RubyAdsTimer");
         Texts<ShopText>(timer.goldTimer, "GoldAdsTimer");
         Texts<ShopText>(timer.featherTimer, "FeatherAdsTimer");

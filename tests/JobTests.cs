@@ -46,6 +46,7 @@ public class JobTests
     {
         GameManager.cur_Gold = 1000;
         Assert.Equal("Weapon1Lock: active\n", Play("show Weapon1Lock"));
+        Assert.Equal("WeaponButton.Weapon1LvUp can't be pressed: Weapon1Lock lies over it\n", Play("click WeaponButton.Weapon1LvUp"));
         Play(Enumerable.Repeat("click WeaponButton.Weapon0LvUp\nwait 0.02", 9).ToArray());
         Assert.Equal(1000 - Enumerable.Range(2, 9).Sum(n => n * n), GameManager.cur_Gold);
         Assert.Equal("Weapon1Lock: inactive\n", Play("show Weapon1Lock"));
@@ -97,6 +98,9 @@ public class JobTests
         Assert.Equal("RubyTimer: inactive\n", Play("show RubyTimer"));
         Play("click UnityAdsManager_1.OnBtnUnityAds", "click UnityAdsManager_2.OnBtnUnityAds", "click UnityAdsManager_3.OnBtnUnityAds", "wait 0.1");
         Assert.InRange(GameManager.cur_Ruby, 10, 29);
+        int rubies = GameManager.cur_Ruby;
+        Play("click UnityAdsManager_1.OnBtnUnityAds", "wait 0.1");
+        Assert.Equal(rubies, GameManager.cur_Ruby);
         Assert.Equal("GoldBar: 48\n", Play("show GoldBar"));
         Assert.Equal("FeatherBar: 5\n", Play("show FeatherBar"));
         Assert.Equal("RubyTimer: active\n", Play("show RubyTimer"));
