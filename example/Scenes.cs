@@ -20,6 +20,12 @@ public static class Scenes
         return o;
     }
 
+    // An object named after the one component it holds.
+    public static T Add<T>() where T : Component, new()
+    {
+        return new GameObject(typeof(T).Name).AddComponent<T>();
+    }
+
     static GameObject Prefab(string name, string tag = "Untagged")
     {
         GameObject o = Engine.Prefab(name);
@@ -51,12 +57,12 @@ public static class Scenes
     public static void Game()
     {
         covers.Clear();
-        new GameObject("GameManager").AddComponent<GameManager>();
-        new GameObject("TreasureManager").AddComponent<TreasureManager>();
-        new GameObject("AttackTypeManager").AddComponent<AttackTypeManager>();
-        new GameObject("WeaponManager").AddComponent<WeaponManager>();
-        new GameObject("InfinityStageManager").AddComponent<InfinityStageManager>();
-        new GameObject("ScreenManager").AddComponent<ScreenManager>();
+        Add<GameManager>();
+        Add<TreasureManager>();
+        Add<AttackTypeManager>();
+        Add<WeaponManager>();
+        Add<InfinityStageManager>();
+        Add<ScreenManager>();
         GameObject pets = new GameObject("PetManager");
         PetManager petManager = pets.AddComponent<PetManager>();
         petManager.pet1 = Obj("Pig", pets);
@@ -137,11 +143,11 @@ public static class Scenes
         foreach (string name in Numbered("Background{0}", 0, 5))
             Obj(name, background);
 
-        new GameObject("TreasureButton").AddComponent<TreasureButton>();
-        new GameObject("WeaponButton").AddComponent<WeaponButton>();
-        new GameObject("AttackTypeButton").AddComponent<AttackTypeButton>();
-        new GameObject("AttackTypeSelect").AddComponent<AttackTypeSelect>();
-        new GameObject("PetButton").AddComponent<PetButton>();
+        Add<TreasureButton>();
+        Add<WeaponButton>();
+        Add<AttackTypeButton>();
+        Add<AttackTypeSelect>();
+        Add<PetButton>();
         GameObject rubyAds = new GameObject("RubyAds");
         rubyAds.AddComponent<UnityAdsManager_1>()._BtnUnityAds = rubyAds.AddComponent<Button>();
         GameObject goldAds = new GameObject("GoldAds");
@@ -189,8 +195,8 @@ public static class Scenes
 
     public static void IO()
     {
-        new GameObject("IOSample").AddComponent<IOSample>();
-        new GameObject("GameData").AddComponent<GameData>();
-        new GameObject("UserInfo").AddComponent<UserInfo>();
+        Add<IOSample>();
+        Add<GameData>();
+        Add<UserInfo>();
     }
 }

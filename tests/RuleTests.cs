@@ -18,9 +18,9 @@ public class RuleTests
 
     static void Managers()
     {
-        TestGame.Add<TreasureManager>();
-        TestGame.Add<WeaponManager>();
-        TestGame.Add<AttackTypeManager>();
+        Scenes.Add<TreasureManager>();
+        Scenes.Add<WeaponManager>();
+        Scenes.Add<AttackTypeManager>();
         Engine.Step();
     }
 
@@ -115,7 +115,7 @@ public class RuleTests
     public void GameManagerScalesGoldByTreasureAndAttackType()
     {
         Managers();
-        TestGame.Add<GameManager>();
+        Scenes.Add<GameManager>();
         TreasureManager.guLv = 5;
         AttackTypeManager.attackType3Lv = 2;
         Engine.Step();
@@ -128,7 +128,7 @@ public class RuleTests
     [Fact]
     public void TheRubyAdPaysOnlyWhenWatchedToTheEndAndStartsTheCoolDown()
     {
-        UnityAdsManager_1 ads = TestGame.Add<UnityAdsManager_1>();
+        UnityAdsManager_1 ads = Scenes.Add<UnityAdsManager_1>();
         ads._BtnUnityAds = ads.gameObject.AddComponent<Button>();
         Engine.Step();
         Advertisement.result = ShowResult.Skipped;
@@ -180,14 +180,14 @@ public class RuleTests
     [Fact]
     public void ASerializedComponentLoadsWhatItSavedBeforeItStarts()
     {
-        IORoot.saveComponent(TestGame.Add<GameData>());
+        IORoot.saveComponent(Scenes.Add<GameData>());
         IOComponent io = IORoot.findIO("GameData");
         Assert.Equal(1, io.get<int>("_level"));
         io.set("_level", 7);
         io.set("_data", new Hashtable { { "desc", "saved" } });
         io.write();
 
-        GameData data = TestGame.Add<GameData>();
+        GameData data = Scenes.Add<GameData>();
         Engine.Step();
         Assert.Equal(7, TestGame.Field(data, "_level"));
         Assert.Equal("saved", ((Hashtable)TestGame.Field(data, "_data"))["desc"]);

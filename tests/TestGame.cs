@@ -48,11 +48,6 @@ static class TestGame
         return Engine.SceneObjects().Any(o => o.name == name);
     }
 
-    public static T Add<T>() where T : Component, new()
-    {
-        return new GameObject(typeof(T).Name).AddComponent<T>();
-    }
-
     public static object Field(object component, string name)
     {
         return component.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(component);
