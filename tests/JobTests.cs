@@ -68,6 +68,11 @@ public class JobTests
         Assert.Equal("AttackSpeed: 1 Level\n", Play("show AttackSpeed"));
         Assert.Contains("HPText: Heart Stone | Lv : 1 / Lv : 300 | HP + 10", Play("show HPText"));
         Assert.Equal("HPButtonText: Buy | 50 Gold | + 30\n", Play("show HPButtonText"));
+        // With a sheet that gives more than one point a level, both texts show the points, not the level.
+        TreasureManager.asIncrese = 2;
+        Play("wait 0.1");
+        Assert.Equal("AttackSpeed: 2 Level\n", Play("show AttackSpeed"));
+        Assert.Contains("AttackSpeedText: Swift Boots | Lv : 1 / Lv : 50 | Attack Speed 2 Level\n", Play("show AttackSpeedText"));
     }
 
     [Fact]

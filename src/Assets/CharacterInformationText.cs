@@ -141,7 +141,7 @@ public class CharacterInformationText : MonoBehaviour {
         {
             tx = GetComponent<Text>();
             tx.text = string.Format("{0:n0}",
-                TreasureManager.asLv)
+                TreasureManager.asTotal)
                 + " Level";
         }
         #endregion

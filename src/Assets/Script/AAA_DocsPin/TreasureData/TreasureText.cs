@@ -262,7 +262,7 @@ public class TreasureText : MonoBehaviour {
 					+ "\n" + "Lv : " + string.Format ("{0:n0}", TreasureManager.asLv)
 					+ " / " + "Lv : " + string.Format ("{0:n0}", TreasureManager.asMaxLv)
 					+ "\n" + asText
-					+ " " + string.Format ("{0:n0}", TreasureManager.asLv) + " Level";
+					+ " " + string.Format ("{0:n0}", TreasureManager.asTotal) + " Level";
 		}
 		if (this.gameObject.name == "AttackSpeedButtonText")
 		{	
