@@ -46,39 +46,39 @@ public class TreasureText : MonoBehaviour {
 
 		
 		
-		DocsData 	docContraptionData		= DocsRoot.findData ("Treasure");
+		DocsData 	treasureData		= DocsRoot.findData ("Treasure");
 
 		
-		if (docContraptionData != null)
+		if (treasureData != null)
 		{
-			buyText    		= docContraptionData.get<string> ("Buy", "Name");
-			featherText   	= docContraptionData.get<string> ("Feather", "Name");
-			goldText  	    = docContraptionData.get<string> ("Gold",   "Name");
+			buyText    		= treasureData.get<string> ("Buy", "Name");
+			featherText   	= treasureData.get<string> ("Feather", "Name");
+			goldText  	    = treasureData.get<string> ("Gold",   "Name");
 
-			hpNameText			= docContraptionData.get<string> ("HPTSName",   "Name");
-			hpText			= docContraptionData.get<string> ("HP",   "Name");
-
-
-			ccNameText			= docContraptionData.get<string> ("CriticalChanceTSName",   "Name");
-			ccText			= docContraptionData.get<string> ("CriticalChance",   "Name");
-
-			cdNameText			= docContraptionData.get<string> ("CriticalDamageTSName",   "Name");
-			cdText			= docContraptionData.get<string> ("CriticalDamage",   "Name");
-
-			asNameText			= docContraptionData.get<string> ("AttackSpeedTSName",   "Name");
-			asText			= docContraptionData.get<string> ("AttackSpeed",   "Name");
+			hpNameText			= treasureData.get<string> ("HPTSName",   "Name");
+			hpText			= treasureData.get<string> ("HP",   "Name");
 
 
-			guNameText			= docContraptionData.get<string> ("GoldUpTSName",   "Name");
-			guText			= docContraptionData.get<string> ("GoldUp",   "Name");
+			ccNameText			= treasureData.get<string> ("CriticalChanceTSName",   "Name");
+			ccText			= treasureData.get<string> ("CriticalChance",   "Name");
+
+			cdNameText			= treasureData.get<string> ("CriticalDamageTSName",   "Name");
+			cdText			= treasureData.get<string> ("CriticalDamage",   "Name");
+
+			asNameText			= treasureData.get<string> ("AttackSpeedTSName",   "Name");
+			asText			= treasureData.get<string> ("AttackSpeed",   "Name");
 
 
-			auNameText			= docContraptionData.get<string> ("ADUpTSName",   "Name");
-			auText			= docContraptionData.get<string> ("ADUp",   "Name");
+			guNameText			= treasureData.get<string> ("GoldUpTSName",   "Name");
+			guText			= treasureData.get<string> ("GoldUp",   "Name");
 
 
-			huNameText			= docContraptionData.get<string> ("HPUpTSName",   "Name");
-			huText			= docContraptionData.get<string> ("HPUp",   "Name");
+			auNameText			= treasureData.get<string> ("ADUpTSName",   "Name");
+			auText			= treasureData.get<string> ("ADUp",   "Name");
+
+
+			huNameText			= treasureData.get<string> ("HPUpTSName",   "Name");
+			huText			= treasureData.get<string> ("HPUp",   "Name");
 		}
 		
 
