@@ -33,23 +33,23 @@ public class AttackTypeManager : MonoBehaviour {
 
 
     void Start () {
-        var _menuTextDocsData = DocsPin.DocsRoot.findData("AttackType");
+        var _attackTypeDocsData = DocsPin.DocsRoot.findData("AttackType");
 
-        attackType1MaxLv = _menuTextDocsData.get<int>("AttackType_1", "MaxLv");
-        attackType1Increase = _menuTextDocsData.get<float>("AttackType_1", "IncreaseOption");
-        attackType1BuyRuby = _menuTextDocsData.get<int>("AttackType_1", "Ruby");
+        attackType1MaxLv = _attackTypeDocsData.get<int>("AttackType_1", "MaxLv");
+        attackType1Increase = _attackTypeDocsData.get<float>("AttackType_1", "IncreaseOption");
+        attackType1BuyRuby = _attackTypeDocsData.get<int>("AttackType_1", "Ruby");
 
-        attackType2MaxLv = _menuTextDocsData.get<int>("AttackType_2", "MaxLv");
-        attackType2Increase = _menuTextDocsData.get<float>("AttackType_2", "IncreaseOption");
-        attackType2BuyRuby = _menuTextDocsData.get<int>("AttackType_2", "Ruby");
+        attackType2MaxLv = _attackTypeDocsData.get<int>("AttackType_2", "MaxLv");
+        attackType2Increase = _attackTypeDocsData.get<float>("AttackType_2", "IncreaseOption");
+        attackType2BuyRuby = _attackTypeDocsData.get<int>("AttackType_2", "Ruby");
 
-        attackType3MaxLv = _menuTextDocsData.get<int>("AttackType_3", "MaxLv");
-        attackType3Increase = _menuTextDocsData.get<float>("AttackType_3", "IncreaseOption");
-        attackType3BuyRuby = _menuTextDocsData.get<int>("AttackType_3", "Ruby");
+        attackType3MaxLv = _attackTypeDocsData.get<int>("AttackType_3", "MaxLv");
+        attackType3Increase = _attackTypeDocsData.get<float>("AttackType_3", "IncreaseOption");
+        attackType3BuyRuby = _attackTypeDocsData.get<int>("AttackType_3", "Ruby");
 
-        attackType4MaxLv = _menuTextDocsData.get<int>("AttackType_4", "MaxLv");
-        attackType4Increase = _menuTextDocsData.get<float>("AttackType_4", "IncreaseOption");
-        attackType4BuyRuby = _menuTextDocsData.get<int>("AttackType_4", "Ruby");
+        attackType4MaxLv = _attackTypeDocsData.get<int>("AttackType_4", "MaxLv");
+        attackType4Increase = _attackTypeDocsData.get<float>("AttackType_4", "IncreaseOption");
+        attackType4BuyRuby = _attackTypeDocsData.get<int>("AttackType_4", "Ruby");
     }
 	void Update () {
         attackType1Option = (attackType1Increase * attackType1Lv);

@@ -20,21 +20,21 @@ public class AttackTypeText : MonoBehaviour {
     string rubyText;
 
     void Start () {
-        var _menuTextDocsData = DocsPin.DocsRoot.findData("AttackType");
+        var _attackTypeDocsData = DocsPin.DocsRoot.findData("AttackType");
 
-        if (_menuTextDocsData != null)
+        if (_attackTypeDocsData != null)
         {
-            attackType0Name = _menuTextDocsData.get<string>("AttackType_0", "name");
-            attackType1Name = _menuTextDocsData.get<string>("AttackType_1", "name");
-            attackType2Name = _menuTextDocsData.get<string>("AttackType_2", "name");
-            attackType3Name = _menuTextDocsData.get<string>("AttackType_3", "name");
-            attackType4Name = _menuTextDocsData.get<string>("AttackType_4", "name");
-            goldGetText = _menuTextDocsData.get<string>("GoldGet", "name");
-            featherGetText = _menuTextDocsData.get<string>("FeatherGet", "name");
-            attackText = _menuTextDocsData.get<string>("Attack", "name");
-            critDamageText = _menuTextDocsData.get<string>("CritDamage", "name");
-            buyText = _menuTextDocsData.get<string>("Buy", "name");
-            rubyText = _menuTextDocsData.get<string>("Ruby", "name");
+            attackType0Name = _attackTypeDocsData.get<string>("AttackType_0", "name");
+            attackType1Name = _attackTypeDocsData.get<string>("AttackType_1", "name");
+            attackType2Name = _attackTypeDocsData.get<string>("AttackType_2", "name");
+            attackType3Name = _attackTypeDocsData.get<string>("AttackType_3", "name");
+            attackType4Name = _attackTypeDocsData.get<string>("AttackType_4", "name");
+            goldGetText = _attackTypeDocsData.get<string>("GoldGet", "name");
+            featherGetText = _attackTypeDocsData.get<string>("FeatherGet", "name");
+            attackText = _attackTypeDocsData.get<string>("Attack", "name");
+            critDamageText = _attackTypeDocsData.get<string>("CritDamage", "name");
+            buyText = _attackTypeDocsData.get<string>("Buy", "name");
+            rubyText = _attackTypeDocsData.get<string>("Ruby", "name");
         }
     }
     void Update() {
