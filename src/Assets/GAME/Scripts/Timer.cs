@@ -41,10 +41,10 @@ public class Timer : MonoBehaviour {
     {
 
         System.DateTime Now = System.DateTime.Now.ToLocalTime();
-        System.TimeSpan Timer = Now - (new System.DateTime(1970, 1, 1, 0, 0, 0, 0).ToLocalTime());
-        int nowTime = (int)Timer.TotalSeconds + 900;
+        System.TimeSpan sinceEpoch = Now - (new System.DateTime(1970, 1, 1, 0, 0, 0, 0).ToLocalTime());
+        int readyTime = (int)sinceEpoch.TotalSeconds + 900;
 
-        PlayerPrefs.SetInt("RubyAdsTimeStamp", nowTime);
+        PlayerPrefs.SetInt("RubyAdsTimeStamp", readyTime);
 
     }
 
@@ -52,8 +52,8 @@ public class Timer : MonoBehaviour {
     {
 
         System.DateTime Now = System.DateTime.Now.ToLocalTime();
-        System.TimeSpan Timer = Now - (new System.DateTime(1970, 1, 1, 0, 0, 0, 0).ToLocalTime());
-        int nowTime = (int)Timer.TotalSeconds;
+        System.TimeSpan sinceEpoch = Now - (new System.DateTime(1970, 1, 1, 0, 0, 0, 0).ToLocalTime());
+        int nowTime = (int)sinceEpoch.TotalSeconds;
 
         rubyAdsTimeStamp = PlayerPrefs.GetInt("RubyAdsTimeStamp");
 
@@ -70,10 +70,10 @@ public class Timer : MonoBehaviour {
     {
 
         System.DateTime Now = System.DateTime.Now.ToLocalTime();
-        System.TimeSpan Timer = Now - (new System.DateTime(1970, 1, 1, 0, 0, 0, 0).ToLocalTime());
-        int nowTime = (int)Timer.TotalSeconds + 900;
+        System.TimeSpan sinceEpoch = Now - (new System.DateTime(1970, 1, 1, 0, 0, 0, 0).ToLocalTime());
+        int readyTime = (int)sinceEpoch.TotalSeconds + 900;
 
-        PlayerPrefs.SetInt("GoldAdsTimeStamp", nowTime);
+        PlayerPrefs.SetInt("GoldAdsTimeStamp", readyTime);
 
     }
 
@@ -81,8 +81,8 @@ public class Timer : MonoBehaviour {
     {
 
         System.DateTime Now = System.DateTime.Now.ToLocalTime();
-        System.TimeSpan Timer = Now - (new System.DateTime(1970, 1, 1, 0, 0, 0, 0).ToLocalTime());
-        int nowTime = (int)Timer.TotalSeconds;
+        System.TimeSpan sinceEpoch = Now - (new System.DateTime(1970, 1, 1, 0, 0, 0, 0).ToLocalTime());
+        int nowTime = (int)sinceEpoch.TotalSeconds;
 
         goldAdsTimeStamp = PlayerPrefs.GetInt("GoldAdsTimeStamp");
 
@@ -99,10 +99,10 @@ public class Timer : MonoBehaviour {
     {
 
         System.DateTime Now = System.DateTime.Now.ToLocalTime();
-        System.TimeSpan Timer = Now - (new System.DateTime(1970, 1, 1, 0, 0, 0, 0).ToLocalTime());
-        int nowTime = (int)Timer.TotalSeconds + 900;
+        System.TimeSpan sinceEpoch = Now - (new System.DateTime(1970, 1, 1, 0, 0, 0, 0).ToLocalTime());
+        int readyTime = (int)sinceEpoch.TotalSeconds + 900;
 
-        PlayerPrefs.SetInt("FeatherAdsTimeStamp", nowTime);
+        PlayerPrefs.SetInt("FeatherAdsTimeStamp", readyTime);
 
     }
 
@@ -110,8 +110,8 @@ public class Timer : MonoBehaviour {
     {
 
         System.DateTime Now = System.DateTime.Now.ToLocalTime();
-        System.TimeSpan Timer = Now - (new System.DateTime(1970, 1, 1, 0, 0, 0, 0).ToLocalTime());
-        int nowTime = (int)Timer.TotalSeconds;
+        System.TimeSpan sinceEpoch = Now - (new System.DateTime(1970, 1, 1, 0, 0, 0, 0).ToLocalTime());
+        int nowTime = (int)sinceEpoch.TotalSeconds;
 
         featherAdsTimeStamp = PlayerPrefs.GetInt("FeatherAdsTimeStamp");
 
