@@ -156,10 +156,10 @@ public class PlayerManager : MonoBehaviour {
     public void PopUp(string text)
     {
 
-        GameObject t = Instantiate(tx, transform.position, transform.rotation) as GameObject;
-        TextMesh h = t.GetComponent<TextMesh>();
-        h.text = text;
-        Destroy(t.gameObject, 2f);
+        GameObject textObj = Instantiate(tx, transform.position, transform.rotation) as GameObject;
+        TextMesh textMesh = textObj.GetComponent<TextMesh>();
+        textMesh.text = text;
+        Destroy(textObj.gameObject, 2f);
 
 
     }
