@@ -57,10 +57,10 @@ public class EnemyHealth : MonoBehaviour {
 
     // Update is called once per frame
     void Update () {
-        DecreaseHelth();
+        UpdateHealthBar();
     }
 
-    public void DecreaseHelth() {
+    public void UpdateHealthBar() {
         float calc_Health = cur_Health / max_Health;
         SetHealthBar(calc_Health);
     }

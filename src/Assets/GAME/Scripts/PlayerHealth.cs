@@ -31,11 +31,11 @@ public class PlayerHealth : MonoBehaviour {
             cur_Health = max_Health;
         }
 
-        DecreaseHelth();
+        UpdateHealthBar();
 
     }
 
-    public void DecreaseHelth()
+    public void UpdateHealthBar()
     {
 
         float calc_Health = cur_Health / max_Health;
