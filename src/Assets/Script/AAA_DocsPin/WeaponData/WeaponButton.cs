@@ -4,7 +4,6 @@ using UnityEngine;
 using DocsPin;
 
 using UnityEngine.UI;
-using System.Reflection.Emit;
 
 public class WeaponButton : MonoBehaviour {
 
